@@ -8,7 +8,7 @@ namespace Plugin.FactorySolution
         {
             return new ZalvaZo.CardDesigner.CardsPlugins.Mifare.GUI.MifarePlugin(mifarePlug, printerName, printReport);
         }
-      
+
         public static System.Windows.Forms.Form CreateMifareSettingWindow(IMifarePlugSettings mifare, string[] dBColumns)
         {
             return new ZalvaZo.CardDesigner.CardsPlugins.Mifare.GUI.FormMifarePlugSettings(mifare, dBColumns);
